@@ -1,6 +1,6 @@
 namespace PrintControl.CardIdParser
 {
-    class ToCutBinR1To3And5 : Parser
+    public class ToCutBinR1To3And5 : Parser
     {
         #region Implementation of Parser
 		///<summary>

@@ -3,7 +3,7 @@ namespace PrintControl.CardIdParser
     /// <summary>
     /// To hexadecimal.
     /// </summary>
-    internal class ToHex : Parser
+    public class ToHex : Parser
     {
         public override string Description
         {

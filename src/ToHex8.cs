@@ -3,7 +3,7 @@ namespace PrintControl.CardIdParser
     /// <summary>
     /// To hexadecimal (8 bit hex sign). 共八位十六进制数。
     /// </summary>
-    internal class ToHex8 : Parser
+    public class ToHex8 : Parser
     {
         /// <summary>
         /// Output is always eight hex digits unless the hex string is empty.

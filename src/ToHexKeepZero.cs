@@ -3,7 +3,7 @@ namespace PrintControl.CardIdParser
     /// <summary>
     /// To hexadecimal, keep the first byte 0.
     /// </summary>
-    internal class ToHexKeepZero : Parser
+    public class ToHexKeepZero : Parser
     {
         /// <summary>
         /// Lowercase hex with one leading zero added only when the digit count is odd.

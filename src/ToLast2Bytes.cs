@@ -5,7 +5,7 @@ namespace PrintControl.CardIdParser
     /// 取最低位2字节，再转换成10进制。
     /// 如：原始数据 123456789，16进制为 07 5B CD 15，取最低位2字节 CD 15，再转成10进制 52501。
     /// </summary>
-    internal class ToLast2Bytes : Parser
+    public class ToLast2Bytes : Parser
     {
         /// <summary>
         /// The description text says 3 bytes in its example, but this parser takes 2.

@@ -5,7 +5,7 @@ namespace PrintControl.CardIdParser
     /// 取最低位2字节，再转换成16进制。
     /// 如：原始数据 123456789，16进制为 07 5B CD 15，取最低位2字节 CD15
     /// </summary>
-    internal class ToLast2BytesHexKeepZero : Parser
+    public class ToLast2BytesHexKeepZero : Parser
     {
         /// <summary>
         /// Fixed width, unlike ToLast2BytesHex, so leading zeros are kept.
