@@ -72,11 +72,11 @@ namespace PrintControl.CardIdParser
             var itemLength = bytesCount * 2; //每2位计1字节。
             // Zeros are prepended first so the substring below never runs past the start of a
             // short value; 0x15 with 3 bytes gives "000000" + "15".
-            var orignalString = String.Empty.PadLeft(itemLength, '0') + Convert.ToString(originalId, 16);
+            var originalString = String.Empty.PadLeft(itemLength, '0') + Convert.ToString(originalId, 16);
             // Keeping the last itemLength characters drops the higher bytes: 123456789 is 75bcd15,
             // so 3 bytes gives "5bcd15".
-            orignalString = orignalString.Substring(orignalString.Length - itemLength, itemLength);
-            return orignalString;
+            originalString = originalString.Substring(originalString.Length - itemLength, itemLength);
+            return originalString;
         }
 
         /// <summary>
@@ -98,10 +98,10 @@ namespace PrintControl.CardIdParser
         /// <param name="bytesCount">字节数。</param>
         protected static String GetLastBytesToDecString(Int64 originalId, Int32 bytesCount)
         {
-            var orignalString = GetLastBytesToHexStringKeepZero(originalId, bytesCount);
+            var originalString = GetLastBytesToHexStringKeepZero(originalId, bytesCount);
             // Parsing the fixed-width hex back drops its leading zeros; 123456789 with 2 bytes
             // gives "cd15", which is 52501.
-            return Convert.ToString(Convert.ToInt64(orignalString, 16));
+            return Convert.ToString(Convert.ToInt64(originalString, 16));
         }
 
         /// <summary>
@@ -227,10 +227,10 @@ namespace PrintControl.CardIdParser
             var itemLength = bitsCount;
             // This works on decimal digits, not bytes; zeros are prepended so short values keep
             // the full width.
-            var orignalString = String.Empty.PadLeft(itemLength, '0') + Convert.ToString(originalId);
+            var originalString = String.Empty.PadLeft(itemLength, '0') + Convert.ToString(originalId);
             // 123456789 with 6 digits gives "456789"; 42 gives "000042".
-            orignalString = orignalString.Substring(orignalString.Length - itemLength, itemLength);
-            return orignalString;
+            originalString = originalString.Substring(originalString.Length - itemLength, itemLength);
+            return originalString;
         }
     }
 }

@@ -35,11 +35,11 @@ namespace PrintControl.CardIdParser
         {
             // Bits 16 to 23 of the shifted value are at most 255, so they fit in three digits. In
             // the example this gives 173.
-            long hightByte = (originalId >> 16) & 0xFF;
+            long highByte = (originalId >> 16) & 0xFF;
             // The low two bytes are at most 65535 and fit in five digits. In the example this
             // gives 59018.
             long lowByte = originalId & 0xFFFF;
-            string tmpHigh = "000" + hightByte;
+            string tmpHigh = "000" + highByte;
             string tmpHStr = tmpHigh.Substring(tmpHigh.Length - 3, 3);
             string tmpLow = "00000" + lowByte;
             string tmpLStr = tmpLow.Substring(tmpLow.Length - 5, 5);
