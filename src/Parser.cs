@@ -57,7 +57,7 @@ namespace PrintControl.CardIdParser
             }
             else
             {
-                return originalId.Substring(0, totalLength); ;
+                return originalId.Substring(0, totalLength);
             }
         }
 
@@ -75,8 +75,7 @@ namespace PrintControl.CardIdParser
             var originalString = String.Empty.PadLeft(itemLength, '0') + Convert.ToString(originalId, 16);
             // Keeping the last itemLength characters drops the higher bytes: 123456789 is 75bcd15,
             // so 3 bytes gives "5bcd15".
-            originalString = originalString.Substring(originalString.Length - itemLength, itemLength);
-            return originalString;
+            return originalString.Substring(originalString.Length - itemLength, itemLength);
         }
 
         /// <summary>
@@ -224,13 +223,11 @@ namespace PrintControl.CardIdParser
         /// <param name="bitsCount">位数。</param>
         protected static String GetLastBitsToStringKeepZero(Int64 originalId, Int32 bitsCount)
         {
-            var itemLength = bitsCount;
             // This works on decimal digits, not bytes; zeros are prepended so short values keep
             // the full width.
-            var originalString = String.Empty.PadLeft(itemLength, '0') + Convert.ToString(originalId);
+            var originalString = String.Empty.PadLeft(bitsCount, '0') + Convert.ToString(originalId);
             // 123456789 with 6 digits gives "456789"; 42 gives "000042".
-            originalString = originalString.Substring(originalString.Length - itemLength, itemLength);
-            return originalString;
+            return originalString.Substring(originalString.Length - bitsCount, bitsCount);
         }
     }
 }

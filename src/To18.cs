@@ -41,8 +41,7 @@ namespace PrintControl.CardIdParser
             var id_code = originalId.ToString();
             var ic1 = id_code.PadLeft(10, '0');
             // 123456789 gives 0123456789 + 091 + 52501.
-            var ic = ic1 + sa2 + sb2;
-            return ic;
+            return ic1 + sa2 + sb2;
         }
     }
 

@@ -59,8 +59,7 @@ namespace PrintControl.CardIdParser
             var sb2 = sb1.Substring(sb1.Length - 5, 5);
             // Always 8 digits; 123456789 gives 5b and cd15, which become 091 and 52501, so
             // 09152501.
-            var ic = sa2 + sb2;
-            return ic;
+            return sa2 + sb2;
         }
     }
 }

@@ -45,8 +45,7 @@ namespace PrintControl.CardIdParser
             string tmpLStr = tmpLow.Substring(tmpLow.Length - 5, 5);
             // The result is always eight digits, here "17359018". The masks keep both parts
             // non-negative even for negative input.
-            var result = tmpHStr + tmpLStr;
-            return result;
+            return tmpHStr + tmpLStr;
         }
         #endregion
     }

@@ -26,8 +26,7 @@ namespace PrintControl.CardIdParser
             {
                 // int.Parse with HexNumber reads eight digits as a signed 32-bit value, so
                 // ffffffff gives -1.
-                var rs = System.Convert.ToString(int.Parse(originalIdHex, System.Globalization.NumberStyles.HexNumber));
-                return rs;
+                return System.Convert.ToString(int.Parse(originalIdHex, System.Globalization.NumberStyles.HexNumber));
             }
             catch (System.Exception)
             {
