@@ -38,10 +38,10 @@ namespace PrintControl.CardIdParser
             long highByte = (originalId >> 16) & 0xFF;
             // The low two bytes are at most 65535 and fit in five digits. In the example this
             // gives 59018.
-            long lowByte = originalId & 0xFFFF;
+            long lowBytes = originalId & 0xFFFF;
             string tmpHigh = "000" + highByte;
             string tmpHStr = tmpHigh.Substring(tmpHigh.Length - 3, 3);
-            string tmpLow = "00000" + lowByte;
+            string tmpLow = "00000" + lowBytes;
             string tmpLStr = tmpLow.Substring(tmpLow.Length - 5, 5);
             // The result is always eight digits, here "17359018". The masks keep both parts
             // non-negative even for negative input.
